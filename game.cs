@@ -1,10 +1,7 @@
 using System;
 using UnityEngine;
 
-/// <summary>
-/// Does the engine's part: builds the scene as the Inspector wires it, then runs a frame for each
-/// line of standard input.
-/// </summary>
+// Does the engine's part: wires the scene as the Inspector would, then runs a frame a line of input.
 public class game
 {
     static GameObject make(string name, string tag = null)
@@ -15,18 +12,7 @@ public class game
     }
 
     // Each sound sits on its own object, so that its output names it.
-    static AudioSource sound(string name)
-    {
-        return make(name).AddComponent<AudioSource>();
-    }
-
-    static shitSpawner spawner(string name, GameObject red, GameObject blue)
-    {
-        var spawner = make(name).AddComponent<shitSpawner>();
-        spawner.red = red;
-        spawner.blue = blue;
-        return spawner;
-    }
+    static AudioSource sound(string name) => make(name).AddComponent<AudioSource>();
 
     public static void Main()
     {
@@ -50,9 +36,11 @@ public class game
         var button = make("button").AddComponent<startButton>();
         button.gameStartScene = 1;
         button.failNoise = sound("failNoise");
-        GameObject red = new GameObject("red"), blue = new GameObject("blue");
-        spawner("spawner", red, blue);
-        spawner("blueSpawner", red, blue).currSpawnable = shitSpawner.objectType.Blue;
+        var spawner = make("spawner").AddComponent<shitSpawner>();
+        var blueSpawner = make("blueSpawner").AddComponent<shitSpawner>();
+        spawner.red = blueSpawner.red = new GameObject("red");
+        spawner.blue = blueSpawner.blue = new GameObject("blue");
+        blueSpawner.currSpawnable = shitSpawner.objectType.Blue;
 
         // The charge counts down from 1 and checks < 0, so a step that divides 1 would never end it.
         Time.deltaTime = 0.4f;

@@ -33,15 +33,9 @@ namespace UnityEngine
         public Transform transform = new Transform();
         public List<Component> components = new List<Component>();
 
-        public GameObject(string name)
-        {
-            this.name = name;
-        }
+        public GameObject(string name) => this.name = name;
 
-        public static GameObject Find(string name)
-        {
-            return scene.Find(obj => obj.name == name);
-        }
+        public static GameObject Find(string name) => scene.Find(obj => obj.name == name);
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -68,9 +62,7 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
     }
 
-    public class MonoBehaviour : Component
-    {
-    }
+    public class MonoBehaviour : Component { }
 
     public class Transform
     {
@@ -84,21 +76,11 @@ namespace UnityEngine
         public float x;
         public float y;
 
-        public Vector2(float x, float y)
-        {
-            this.x = x;
-            this.y = y;
-        }
+        public Vector2(float x, float y) => (this.x, this.y) = (x, y);
 
-        public static Vector2 operator *(Vector2 v, float d)
-        {
-            return new Vector2(v.x * d, v.y * d);
-        }
+        public static Vector2 operator *(Vector2 v, float d) => new Vector2(v.x * d, v.y * d);
 
-        public override string ToString()
-        {
-            return "(" + x + ", " + y + ")";
-        }
+        public override string ToString() => "(" + x + ", " + y + ")";
     }
 
     public struct Quaternion
@@ -110,15 +92,10 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component
     {
-        public void AddForce(Vector2 force, ForceMode2D mode)
-        {
-            Console.WriteLine("pushed " + force);
-        }
+        public void AddForce(Vector2 force, ForceMode2D mode) => Console.WriteLine("pushed " + force);
     }
 
-    public class Collider2D : Component
-    {
-    }
+    public class Collider2D : Component { }
 
     public class Collision2D
     {
@@ -127,10 +104,7 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public void Play()
-        {
-            Console.WriteLine("played " + gameObject.name);
-        }
+        public void Play() => Console.WriteLine("played " + gameObject.name);
     }
 
     public enum KeyCode { RightArrow, LeftArrow, Space }
@@ -141,15 +115,9 @@ namespace UnityEngine
         public static HashSet<KeyCode> down = new HashSet<KeyCode>();
         public static HashSet<KeyCode> up = new HashSet<KeyCode>();
 
-        public static bool GetKeyDown(KeyCode key)
-        {
-            return down.Contains(key);
-        }
+        public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 
-        public static bool GetKeyUp(KeyCode key)
-        {
-            return up.Contains(key);
-        }
+        public static bool GetKeyUp(KeyCode key) => up.Contains(key);
     }
 
     public static class Time
@@ -162,9 +130,6 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        public static void LoadScene(int sceneBuildIndex)
-        {
-            Console.WriteLine("loaded scene " + sceneBuildIndex);
-        }
+        public static void LoadScene(int sceneBuildIndex) => Console.WriteLine("loaded scene " + sceneBuildIndex);
     }
 }

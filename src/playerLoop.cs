@@ -7,7 +7,7 @@ public class playerLoop : MonoBehaviour
     public playerMovment playerScript;
     public GameObject playerObj;
     public Rigidbody2D rigidBody;
-    Quaternion rotation;
+    Quaternion rotation = Quaternion.identity;
     float jumpTimer = 0
         ;
     private bool canJump = true;

@@ -8,8 +8,7 @@ public class playerLoop : MonoBehaviour
     public GameObject playerObj;
     public Rigidbody2D rigidBody;
     Quaternion rotation = Quaternion.identity;
-    float jumpTimer = 0
-        ;
+    float jumpTimer = 0;
     private bool canJump = true;
     private float oldX;
     private float oldVel;

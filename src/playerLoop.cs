@@ -10,7 +10,6 @@ public class playerLoop : MonoBehaviour
     Quaternion rotation = Quaternion.identity;
     float jumpTimer = 0;
     private bool canJump = true;
-    private float oldX;
     private float oldVel;
 
     public AudioSource jumpStart;

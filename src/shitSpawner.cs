@@ -15,8 +15,8 @@ public class shitSpawner : MonoBehaviour
     public void Spawn()
     {
         if(currSpawnable == objectType.Blue)
-            Instantiate(blue, new Vector2(0, 0), Quaternion.identity);
+            Instantiate(blue, Vector2.zero, Quaternion.identity);
         else
-            Instantiate(red, new Vector2(0, 0), Quaternion.identity);
+            Instantiate(red, Vector2.zero, Quaternion.identity);
     }
 }

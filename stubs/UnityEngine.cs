@@ -73,6 +73,7 @@ namespace UnityEngine
     public struct Vector2
     {
         public static Vector2 up = new Vector2(0, 1);
+        public static Vector2 zero;
         public float x;
         public float y;
 
